@@ -32,6 +32,9 @@ public class TrackerTests
         return lines;
     }
 
+    // The countdown, presents and advert tests read one run, begun before the target moment.
+    static readonly Lazy<List<string>> BeforeTheMoment = new Lazy<List<string>>(() => Run("2018-12-24 09:49:00", 6));
+
     static List<Match> Screens(List<string> lines) =>
         lines.Select(l => Screen.Match(l)).Where(m => m.Success).ToList();
 
@@ -40,7 +43,7 @@ public class TrackerTests
     [Fact]
     public void BeforeTheMomentTheCountdownRunsOnTheGlobe()
     {
-        var screens = Screens(Run("2018-12-24 09:49:00", 2));
+        var screens = Screens(BeforeTheMoment.Value);
         var remaining = screens.Select(s => Regex.Match(s.Groups["countdowntext"].Value, @"^0 Days 0 Hours 0 Minutes (\d+) Seconds $")).ToList();
         Assert.All(remaining, r => Assert.True(r.Success));
         Assert.InRange(int.Parse(remaining[0].Groups[1].Value), 57, 59);
@@ -59,7 +62,7 @@ public class TrackerTests
     [Fact]
     public void PresentsDeliveredRiseByOneAFrame()
     {
-        var screens = Screens(Run("2018-12-24 09:49:00", 2));
+        var screens = Screens(BeforeTheMoment.Value);
         Assert.Equal("1", screens[0].Groups["frame"].Value);
         Assert.All(screens, s => Assert.Equal(25672492 + Number(s, "frame") - 1, Number(s, "presents")));
     }
@@ -67,7 +70,7 @@ public class TrackerTests
     [Fact]
     public void TheAdvertIsShownOnceAboutFiveSecondsAfterStart()
     {
-        var lines = Run("2018-12-24 09:49:00", 6);
+        var lines = BeforeTheMoment.Value;
         var shown = lines.FindAll(l => l.StartsWith("[ads stand-in] Show"));
         Assert.Single(shown);
         int at = lines.IndexOf(shown[0]);
