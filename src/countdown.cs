@@ -96,8 +96,8 @@ christmascan.enabled = false;
            
            
             // Every stop below is a separate if on day-of-year, hour and minute rather than an
-            // else-if chain, so all of them are tested every frame. The window bounds use strict <
-            // and >, so a stop applies only while the clock is strictly inside its range.
+            // else-if chain, so all of them are tested every frame. A window starts at its minute
+            // bound (>=) and ends before the next (<), so neighbouring windows leave no minute out.
             // Day-of-year 358 and 359 are the two UTC days the schedule covers. At any time
             // outside every window, the sleigh stays where it last stopped and the location keeps
             // its last text.
@@ -127,7 +127,7 @@ christmascan.enabled = false;
             //Other countries are at a similar function
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 10)
-                {if (DateTime.UtcNow.Minute > 15)
+                {if (DateTime.UtcNow.Minute >= 15)
                     {
                         location.text = "New Zealand";
 // From here on, each stop follows the same pattern: set the location name (when there is one),
@@ -210,7 +210,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 15)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Korea";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[7].transform.position, 0.2f * Time.deltaTime);
@@ -239,7 +239,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 16)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         // Without a name, this stop still shows the previous location text.
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[9].transform.position, 0.2f * Time.deltaTime);
@@ -266,11 +266,11 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 17)
-                {if (DateTime.UtcNow.Minute > 15)
+                {if (DateTime.UtcNow.Minute >= 15)
                     {if (DateTime.UtcNow.Minute < 30)
                         {
-                            // This window is bounded on both sides, so it covers only minutes
-                            // strictly between 15 and 30.
+                            // This window is bounded on both sides, so it covers minutes 15 to
+                            // 29.
                             sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[11].transform.position, 0.2f * Time.deltaTime);
 
                             for (int i = 0; i < 12; ++i)
@@ -283,7 +283,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 17)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Philipines";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[12].transform.position, 0.2f * Time.deltaTime);
@@ -313,7 +313,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 18)
-                {if (DateTime.UtcNow.Minute > 15)
+                {if (DateTime.UtcNow.Minute >= 15)
                     {if (DateTime.UtcNow.Minute < 30)
                         {
                             location.text = "Bangladesh";
@@ -329,7 +329,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 18)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {if (DateTime.UtcNow.Minute < 45)
                         {
                             location.text = "Nepal";
@@ -347,7 +347,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 18)
-                {if (DateTime.UtcNow.Minute > 45)
+                {if (DateTime.UtcNow.Minute >= 45)
                     {
                         location.text = "India";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[16].transform.position, 0.2f * Time.deltaTime);
@@ -365,7 +365,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             // India marker.
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 19)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Afghanistan";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[17].transform.position, 0.2f * Time.deltaTime);
@@ -381,7 +381,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             // marker for the first half.
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 20)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Iran";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[18].transform.position, 0.2f * Time.deltaTime);
@@ -411,7 +411,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 358)
             {if (DateTime.UtcNow.Hour == 21)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     { location.text = "Dubai";
 sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[20].transform.position, 0.2f * Time.deltaTime);
 
@@ -480,7 +480,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
 
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 1)
-                {if (DateTime.UtcNow.Minute > 15)
+                {if (DateTime.UtcNow.Minute >= 15)
                     {if (DateTime.UtcNow.Minute < 30)
                         {
                             // Several stops in a row have no name, so the label keeps the last
@@ -499,7 +499,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 1)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {if (DateTime.UtcNow.Minute < 45)
                         {
                             sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[26].transform.position, 0.2f * Time.deltaTime);
@@ -516,7 +516,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 1)
-                {if (DateTime.UtcNow.Minute > 45)
+                {if (DateTime.UtcNow.Minute >= 45)
                     {
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[27].transform.position, 0.2f * Time.deltaTime);
                         {
@@ -547,7 +547,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 2)
-                {if (DateTime.UtcNow.Minute > 15)
+                {if (DateTime.UtcNow.Minute >= 15)
                     {
                         location.text = "Brazil";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[29].transform.position, 0.2f * Time.deltaTime);
@@ -579,7 +579,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 3)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Canada";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[31].transform.position, 0.2f * Time.deltaTime);
@@ -658,7 +658,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 8)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                  // The label and the move share one line here. Both run only inside this minute
                  // window.
@@ -685,7 +685,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 9)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                  // This label repeats an earlier name, but it moves toward a later marker.
                  location.text = "Canada"; sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[39].transform.position, 0.2f * Time.deltaTime);
@@ -712,7 +712,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 10)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         location.text = "Alaska";
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[41].transform.position, 0.2f * Time.deltaTime);
@@ -741,7 +741,7 @@ sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, point
             }
             if (DateTime.UtcNow.DayOfYear == 359)
             {if (DateTime.UtcNow.Hour == 11)
-                {if (DateTime.UtcNow.Minute > 30)
+                {if (DateTime.UtcNow.Minute >= 30)
                     {
                         sleigh.transform.position = Vector3.MoveTowards(sleigh.transform.position, points[43].transform.position, 0.2f * Time.deltaTime);
 

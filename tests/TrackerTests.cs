@@ -112,12 +112,11 @@ public class TrackerTests
     }
 
     [Fact]
-    public void OnAWindowsBoundNoStopApplies()
+    public void OnAWindowsBoundTheLaterStopApplies()
     {
-        // 10:15 is neither before nor after minute 15, the bound between Samoa and New Zealand.
+        // 10:15 is minute 15, the bound between Samoa and New Zealand: New Zealand's window starts there.
         var last = Screens(Run("2026-12-24 10:15", 1))[^1];
-        Assert.Equal("", last.Groups["location"].Value);
-        Assert.Equal("0", last.Groups["markers"].Value);
-        Assert.Equal(0, Number(last, "x"));
+        Assert.Equal("New Zealand", last.Groups["location"].Value);
+        Assert.Equal("2", last.Groups["markers"].Value);
     }
 }
