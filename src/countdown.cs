@@ -33,7 +33,7 @@ public class countdown : MonoBehaviour
     /// The target moment has Kind Unspecified. DateTime comparison and subtraction ignore Kind, so
     /// comparing it with DateTime.UtcNow treats it as a UTC time.
     /// </summary>
-    private DateTime date1 = new DateTime(2018, 12, 24, 9, 50, 00);
+    private DateTime targetMoment = new DateTime(2018, 12, 24, 9, 50, 00);
 
 /// <summary>
 /// Sets the pre-countdown state: only the globe and the countdown canvas are showing, and the
@@ -52,12 +52,12 @@ Advertisement.Initialize(gameId, testMode);
         map.SetActive(false);
 
 christmascan.enabled = false;
-        Debug.Log(date1);
+        Debug.Log(targetMoment);
         Debug.Log(DateTime.UtcNow);
-        Debug.Log(date1.Subtract(DateTime.UtcNow));
+        Debug.Log(targetMoment.Subtract(DateTime.UtcNow));
         // Sets a first value straight away, so the text is filled before the first Update replaces
         // it with the Days/Hours/Minutes/Seconds format.
-        countdowntext.text = Convert.ToString(date1.Subtract(DateTime.UtcNow));
+        countdowntext.text = Convert.ToString(targetMoment.Subtract(DateTime.UtcNow));
         // The coroutine is started by its name as a string, so renaming Fade without changing this
         // string would stop the advert from playing.
         StartCoroutine("Fade");
@@ -74,10 +74,10 @@ christmascan.enabled = false;
        // Each part reads DateTime.UtcNow on its own, so the four fields come from slightly
        // different instants. After the target moment the TimeSpan is negative and each field is
        // zero or negative, but by then the countdown canvas is disabled below.
-       countdowntext.text = Convert.ToString(date1.Subtract(DateTime.UtcNow).Days) + " Days " + Convert.ToString(date1.Subtract(DateTime.UtcNow).Hours) + " Hours " + Convert.ToString(date1.Subtract(DateTime.UtcNow).Minutes) + " Minutes " + Convert.ToString(date1.Subtract(DateTime.UtcNow).Seconds) + " Seconds " ;
+       countdowntext.text = Convert.ToString(targetMoment.Subtract(DateTime.UtcNow).Days) + " Days " + Convert.ToString(targetMoment.Subtract(DateTime.UtcNow).Hours) + " Hours " + Convert.ToString(targetMoment.Subtract(DateTime.UtcNow).Minutes) + " Minutes " + Convert.ToString(targetMoment.Subtract(DateTime.UtcNow).Seconds) + " Seconds " ;
 
         //if the countdown has past the set date
-        if (DateTime.UtcNow > date1)
+        if (DateTime.UtcNow > targetMoment)
         {
             //turns the location info canvas on
             locationcan.enabled = true;
