@@ -63,5 +63,5 @@ string Screen(int frame) =>
     $" | location {OnOff(script.locationcan.enabled)} \"{script.location.text}\"" +
     $" | globe {Shown(script.globe.activeSelf)} | map {Shown(script.map.activeSelf)}" +
     $" | sleigh {Shown(script.sleigh.activeSelf)} at {script.sleigh.transform.position}" +
-    $" | markers {Array.FindAll(script.points, p => p.GetComponent<SpriteRenderer>().enabled).Length} of 45" +
+    $" | markers {Array.FindAll(script.points, p => p.GetComponent<SpriteRenderer>().enabled).Length} of {script.points.Length}" +
     $" | greeting {OnOff(script.christmascan.enabled)}";
